@@ -1,0 +1,10 @@
+using UnityEngine;
+using System.Xml.Serialization;
+
+namespace CustomCode {
+	/// <summary>
+	/// This has the same signature as FenriVo.EmptyEventHandler, but the two are distinct,
+	/// non-interchangeable types.
+	/// </summary>
+	public delegate void EmptyEventHandler();
+}

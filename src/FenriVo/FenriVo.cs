@@ -1,0 +1,10 @@
+using UnityEngine;
+using DraviRa;
+
+namespace FenriVo
+{
+	/// <summary>
+	/// Signature for events that carry no arguments and return nothing.
+	/// </summary>
+	public delegate void EmptyEventHandler();
+}

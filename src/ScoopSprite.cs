@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class ScoopSprite : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		// Checks run in order with no else, so if several flags are set the last true one wins.
+		if (Game.instance.ice1) {
+			GetComponent<SpriteRenderer>().sprite = Resources.Load("strawberry_scoop", typeof(Sprite)) as Sprite;
+		}
+		if (Game.instance.ice2) {
+			GetComponent<SpriteRenderer>().sprite = Resources.Load("banana_scoop", typeof(Sprite)) as Sprite;
+		}
+		if (Game.instance.ice3) {
+			GetComponent<SpriteRenderer>().sprite = Resources.Load("vanilla_scoop", typeof(Sprite)) as Sprite;
+		}
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
