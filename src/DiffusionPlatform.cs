@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using DraviRa;
 
 /// <summary>
 /// Each member is a separate bit, so several targets can be combined with |. No member has the

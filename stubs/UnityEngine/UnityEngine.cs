@@ -346,9 +346,3 @@ namespace UnityEngine
 		}
 	}
 }
-
-namespace UnityEngine.SocialPlatforms
-{
-	// Only so that the scripts' using of this namespace resolves.
-	public interface ISocialPlatform { }
-}
