@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class holod : MonoBehaviour {
-    int i=0;
+    int clicks=0;
     public GameObject panel;
 	// Use this for initialization
 	void Start () {
@@ -9,15 +9,15 @@ public class holod : MonoBehaviour {
 	}
     void OnMouseDown()
     {
-        // i counts clicks. The first shows this sprite and enables the bowl's collider, the second
+        // The first click shows this sprite and enables the bowl's collider, the second
         // shows the panel, and later clicks match nothing.
-        if (i == 0)
+        if (clicks == 0)
         {
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("bowl").GetComponent<BoxCollider2D>().enabled = true;
             Game.instance.label.text = Localization.getText("step5");
         }
-        if (i == 1)
+        if (clicks == 1)
         {
             Game.instance.step33.SetActive(true);
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -25,6 +25,6 @@ public class holod : MonoBehaviour {
             Game.instance.panel.SetActive(true);
             Game.instance.label.text = Localization.getText("step8");
         }
-        i++;
+        clicks++;
     }
 }
