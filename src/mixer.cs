@@ -31,7 +31,7 @@ public class mixer : MScene {
 			
 			renderer.sortingLayerName = "ui";
 			
-			Vector3 mousePos = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x,Camera.main.ScreenToWorldPoint(Input.mousePosition).y);
+			Vector3 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 			// z of -1 keeps the dragged mixer in front of the scene.
 			mousePos.z=-1;
 			transform.position = mousePos;

@@ -40,7 +40,7 @@ public class watercup : MScene {
 		if (oY<-1.45f && oY>-4.6f && oX>-3.3f && oX<3.3f) {
 			Destroy (gameObject);
 			Instantiate (Resources.Load<GameObject>("voda2"),new Vector3(2.34f , 2.26f, 0f),transform.rotation);
-			MonoBehaviour.Destroy(GameObject.FindGameObjectWithTag("porosh"),1.8f);
+			Destroy(GameObject.FindGameObjectWithTag("porosh"),1.8f);
 			snd.play (0);
 			GameObject.Find("mixer").GetComponent<BoxCollider2D>().enabled=true;
 			// step2 picks this up on its next Update and shows the water bowl.
