@@ -6,13 +6,13 @@ public class ScoopSprite : MonoBehaviour {
 	void Start () {
 		// Checks run in order with no else, so if several flags are set the last true one wins.
 		if (Game.instance.ice1) {
-			GetComponent<SpriteRenderer>().sprite = Resources.Load("strawberry_scoop", typeof(Sprite)) as Sprite;
+			GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("strawberry_scoop");
 		}
 		if (Game.instance.ice2) {
-			GetComponent<SpriteRenderer>().sprite = Resources.Load("banana_scoop", typeof(Sprite)) as Sprite;
+			GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("banana_scoop");
 		}
 		if (Game.instance.ice3) {
-			GetComponent<SpriteRenderer>().sprite = Resources.Load("vanilla_scoop", typeof(Sprite)) as Sprite;
+			GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("vanilla_scoop");
 		}
 	
 	}

@@ -18,7 +18,7 @@ public class step2 : MonoBehaviour {
 	/// </summary>
 	void Update () {
 		if (water==true){
-			bow.sprite = Resources.Load("bowl_water",typeof(Sprite))as Sprite;
+			bow.sprite = Resources.Load<Sprite>("bowl_water");
 			water=false;
 			Game.instance.label.text = Localization.getText("step3");
 			}
@@ -26,7 +26,7 @@ public class step2 : MonoBehaviour {
 			// Only the first matching flavour applies: cream is cleared inside the branch, so
 			// later ice checks fail in that frame.
 			if (cream==true && Game.instance.ice1==true){
-			bow.sprite = Resources.Load("bowl_massa_strawberry",typeof(Sprite))as Sprite;
+			bow.sprite = Resources.Load<Sprite>("bowl_massa_strawberry");
 			cream=false;
 			// The fridge becomes clickable only after a mix is in the bowl.
 			holodilnik.enabled=true;
@@ -35,14 +35,14 @@ public class step2 : MonoBehaviour {
 			
 			
 			if (cream==true && Game.instance.ice2==true){
-				bow.sprite = Resources.Load("bowl_massa_banana",typeof(Sprite))as Sprite;
+				bow.sprite = Resources.Load<Sprite>("bowl_massa_banana");
 				cream=false;
 				holodilnik.enabled=true;
 				Game.instance.label.text = Localization.getText("step4");
 			}
 			
 			if (cream==true && Game.instance.ice3==true){
-				bow.sprite = Resources.Load("bowl_massa_vanilla",typeof(Sprite))as Sprite;
+				bow.sprite = Resources.Load<Sprite>("bowl_massa_vanilla");
 				cream=false;
 				holodilnik.enabled=true;
 				Game.instance.label.text = Localization.getText("step4");
